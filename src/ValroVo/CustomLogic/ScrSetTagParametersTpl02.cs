@@ -1515,7 +1515,7 @@ namespace ValroVo.CustomLogic
 			// from the DIR_TEMP array.
 			ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Alarms_-_.alm";
 			GetFileNames(sender);
-			var lgth = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp"); 
+			var lgth = PHIFunctionLibrary.Libs.SVTags.DynamicLength("DIR_TEMP"); 
 			int i = 0;
 			for (i = 0; i < lgth; i++)
 			{
