@@ -62,7 +62,7 @@ namespace ValroVo.Tests
 			var screen = new HostedScreen("Plant/Area/T1");
 			screen.Type("TBMax", "90");
 			screen.Type("TbDesc", "Hot water");
-			screen.Control<IComboBox>("CmBOPC").SelectedIndex = 2;
+			screen.Control<IComboBox>("CmBOPC").SelectedText = "2";
 			screen.Type("TBEngUn", "K");
 			screen.Check("CBRetentive", true);
 			screen.Logic.BTMax_MouseUp(screen.Unit);

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Graphics.Objects.ScriptObjects;
 using PHIFunctionLibrary.Libs;
 
@@ -29,8 +30,9 @@ namespace Graphics
 	}
 
 	/// <summary>
-	/// Reads a view file of one control a line, "Kind Name", a group's children following it one
-	/// tab in. A NetControl gives null, as WPF can't be made here.
+	/// Reads a view file of one control a line, "Kind Name", a combo box's entries following its
+	/// name, a group's children following it one tab in. A NetControl gives null, as WPF can't be
+	/// made here.
 	/// </summary>
 	public class GDocumentWrapper : IGDocumentWrapper
 	{
@@ -48,6 +50,10 @@ namespace Graphics
 					continue;
 				}
 				object graphicObject = words[0] == "NetControl" ? null : Activator.CreateInstance(Type.GetType("Graphics.Objects.ScriptObjects.Script" + words[0], true));
+				foreach (string entry in words.Skip(2))
+				{
+					((IComboBox)graphicObject).InsertItem(entry);
+				}
 				if (line.StartsWith("\t"))
 				{
 					group.Children.Add(graphicObject);
