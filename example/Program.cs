@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Controls;
 using Graphics;
+using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
 using Kernel.Logic;
 using Kernel.Tag;
@@ -23,6 +25,7 @@ namespace Example
 		private static GDocumentWrapper m_Document;
 		private static ScrSetTagParametersTpl02 m_Logic;
 
+		[STAThread]
 		public static int Main(string[] args)
 		{
 			if (args.Length != 2)
@@ -31,7 +34,16 @@ namespace Example
 				return 2;
 			}
 			ViewerTagManager.Load(args[0]);
-			m_Document = new GDocumentWrapper(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScrTemplates", "ScrSetTagParametersTpl02.screen"));
+			object listBox = null;
+			try
+			{
+				listBox = MakeListBox();
+			}
+			catch (FileNotFoundException ex)
+			{
+				Console.WriteLine("the list box NetControl5 can't be made here, it stays null: " + ex.Message);
+			}
+			m_Document = new GDocumentWrapper(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScrTemplates", "ScrSetTagParametersTpl02.screen"), listBox);
 			m_Logic = new ScrSetTagParametersTpl02();
 			m_Logic.RegisterOnScreenTagChanging(name => Console.WriteLine("screen variable " + name + " changing from " + m_Logic.getScreenTag(name)));
 			m_Logic.RegisterOnScreenTagChanged(name => Console.WriteLine("screen variable " + name + " changed to " + m_Logic.getScreenTag(name)));
@@ -78,7 +90,11 @@ namespace Example
 		private static void SetControl(string name, string text)
 		{
 			object control = m_Document.getScriptGraphicObjectByName(name);
-			if (control is ICheckBox)
+			if (name == "NetControl5" && control != null)
+			{
+				SelectListEntry(control, text);
+			}
+			else if (control is ICheckBox)
 			{
 				((ICheckBox)control).IsChecked = bool.Parse(text);
 			}
@@ -96,8 +112,22 @@ namespace Example
 			}
 			else
 			{
-				Console.WriteLine("no text box, label, check box or combo box " + name);
+				Console.WriteLine("no list box, text box, label, check box or combo box " + name);
 			}
+		}
+
+		/// <summary>
+		/// As the runtime does: the screen's WPF ListBox in its script wrapper. In a method of its
+		/// own, as it can't be JIT-compiled where WPF can't load.
+		/// </summary>
+		private static object MakeListBox()
+		{
+			return new ScriptNetControl5(new GNetControl { Component = new ListBox() });
+		}
+
+		private static void SelectListEntry(object listBox, string name)
+		{
+			((INetControl5)listBox).SelectedValue = name;
 		}
 
 		/// <summary>

@@ -31,15 +31,15 @@ namespace Graphics
 
 	/// <summary>
 	/// Reads a view file of one control a line, "Kind Name", a combo box's entries following its
-	/// name, a group's children following it one tab in. A NetControl gives null, as WPF can't be
-	/// made here.
+	/// name, a group's children following it one tab in. A NetControl gives the object handed in,
+	/// null where none is.
 	/// </summary>
 	public class GDocumentWrapper : IGDocumentWrapper
 	{
 		private readonly Dictionary<string, object> m_Objects = new Dictionary<string, object>();
 		private readonly GWindow m_Window = new GWindow();
 
-		public GDocumentWrapper(string viewFile)
+		public GDocumentWrapper(string viewFile, object netControl = null)
 		{
 			ScriptGrouping group = null;
 			foreach (string line in File.ReadAllLines(viewFile))
@@ -49,7 +49,7 @@ namespace Graphics
 				{
 					continue;
 				}
-				object graphicObject = words[0] == "NetControl" ? null : Activator.CreateInstance(Type.GetType("Graphics.Objects.ScriptObjects.Script" + words[0], true));
+				object graphicObject = words[0] == "NetControl" ? netControl : Activator.CreateInstance(Type.GetType("Graphics.Objects.ScriptObjects.Script" + words[0], true));
 				foreach (string entry in words.Skip(2))
 				{
 					((IComboBox)graphicObject).InsertItem(entry);
