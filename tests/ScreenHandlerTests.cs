@@ -35,7 +35,7 @@ namespace ValroVo.Tests
 		}
 
 		[Fact]
-		public void InitialValueIsANumberOrTheCheckMarkByType()
+		public void InitialValueIsANumberTheCheckMarkOrTheTextByType()
 		{
 			var screen = new HostedScreen("Plant/Area/T1");
 			screen.Type("TBInicialVal", "7.5");
@@ -45,6 +45,10 @@ namespace ValroVo.Tests
 			screen.Check("CBInicialVal", true);
 			screen.Logic.BTInicialVal_MouseUp(screen.Unit);
 			Assert.Equal("True", HostedScreen.Read("Plant/Area/P1", "InitialValue"));
+			screen.Logic.setScreenTag("Tag", "Plant/Area/Batch");
+			screen.Type("TBInicialVal", "B-002");
+			screen.Logic.BTInicialVal_MouseUp(screen.Unit);
+			Assert.Equal("B-002", HostedScreen.Read("Plant/Area/Batch", "InitialValue"));
 		}
 
 		[Fact]

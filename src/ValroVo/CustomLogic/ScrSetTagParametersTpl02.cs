@@ -2003,6 +2003,10 @@ namespace ValroVo.CustomLogic
 				{
 					PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, CBInicialVal.IsChecked);
 				}
+				else if (SVTagsUF.IsStringOrDateTime(Tag.GetMember(".Name").Value))
+				{
+					PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, TBInicialVal.Text);
+				}
 				else
 				{
 					double val = Convert.ToDouble(TBInicialVal.Text);
