@@ -148,6 +148,7 @@ namespace ValroVo.Tests
 		public void AlarmConditionsOfABooleanVariableAreTheTrueAndFalseOnes()
 		{
 			var screen = AlarmForm("Plant/Area/P1");
+			screen.Check("CheckBox3", true);
 			screen.Check("CheckBox100", true);
 			screen.Type("TextBox500", "running");
 			screen.Type("TextBox600", "3");

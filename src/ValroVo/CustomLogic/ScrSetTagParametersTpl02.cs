@@ -2425,43 +2425,43 @@ namespace ValroVo.CustomLogic
 				}
 				// Condition numbers given to the history file. For a numeric variable they are 0
 				// LoLo, 1 Lo, 2 Hi, 3 HiHi, 4 Deviation, 5 Freeze, 6 Watchdog. For a boolean
-				// variable they are 0 false and 1 true. The list is built from the checkbox
-				// states, whether or not their groups are visible. For example, a numeric variable
-				// with only Lo and Hi checked gives [1, 2].
+				// variable they are 0 false and 1 true. Only the checkboxes of the variable's type
+				// count, as above. For example, a numeric variable with only Lo and Hi checked
+				// gives [1, 2].
 				List<int> conds = new List<int>();
-				if (CheckBox2.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox2.IsChecked)
 				{
 					conds.Add(0);
 				}
-				if (CheckBox1.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox1.IsChecked)
 				{
 					conds.Add(1);
 				}
-				if (CheckBox3.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox3.IsChecked)
 				{
 					conds.Add(2);
 				}
-				if (CheckBox4.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox4.IsChecked)
 				{
 					conds.Add(3);
 				}
-				if (CheckBox5.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox5.IsChecked)
 				{
 					conds.Add(4);
 				}
-				if (CheckBox6.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox6.IsChecked)
 				{
 					conds.Add(5);
 				}
-				if (CheckBox7.IsChecked)
+				if (SVTagsUF.IsNumeric(tname) && CheckBox7.IsChecked)
 				{
 					conds.Add(6);
 				}
-				if (CheckBox200.IsChecked)
+				if (!SVTagsUF.IsNumeric(tname) && CheckBox200.IsChecked)
 				{
 					conds.Add(0);
 				}
-				if (CheckBox100.IsChecked)
+				if (!SVTagsUF.IsNumeric(tname) && CheckBox100.IsChecked)
 				{
 					conds.Add(1);
 				}
