@@ -2428,40 +2428,41 @@ namespace ValroVo.CustomLogic
 				// variable they are 0 false and 1 true. Only the checkboxes of the variable's type
 				// count, as above. For example, a numeric variable with only Lo and Hi checked
 				// gives [1, 2].
+				var numeric = SVTagsUF.IsNumeric(tname);
 				List<int> conds = new List<int>();
-				if (SVTagsUF.IsNumeric(tname) && CheckBox2.IsChecked)
+				if (numeric && CheckBox2.IsChecked)
 				{
 					conds.Add(0);
 				}
-				if (SVTagsUF.IsNumeric(tname) && CheckBox1.IsChecked)
+				if (numeric && CheckBox1.IsChecked)
 				{
 					conds.Add(1);
 				}
-				if (SVTagsUF.IsNumeric(tname) && CheckBox3.IsChecked)
+				if (numeric && CheckBox3.IsChecked)
 				{
 					conds.Add(2);
 				}
-				if (SVTagsUF.IsNumeric(tname) && CheckBox4.IsChecked)
+				if (numeric && CheckBox4.IsChecked)
 				{
 					conds.Add(3);
 				}
-				if (SVTagsUF.IsNumeric(tname) && CheckBox5.IsChecked)
+				if (numeric && CheckBox5.IsChecked)
 				{
 					conds.Add(4);
 				}
-				if (SVTagsUF.IsNumeric(tname) && CheckBox6.IsChecked)
+				if (numeric && CheckBox6.IsChecked)
 				{
 					conds.Add(5);
 				}
-				if (SVTagsUF.IsNumeric(tname) && CheckBox7.IsChecked)
+				if (numeric && CheckBox7.IsChecked)
 				{
 					conds.Add(6);
 				}
-				if (!SVTagsUF.IsNumeric(tname) && CheckBox200.IsChecked)
+				if (!numeric && CheckBox200.IsChecked)
 				{
 					conds.Add(0);
 				}
-				if (!SVTagsUF.IsNumeric(tname) && CheckBox100.IsChecked)
+				if (!numeric && CheckBox100.IsChecked)
 				{
 					conds.Add(1);
 				}
