@@ -1112,7 +1112,7 @@ namespace ValroVo.CustomLogic
 					// "#Tag.MinValue" with Tag bound to "Plant/Area/T1" gives "T1.MinValue". An
 					// unknown first segment makes getScreenTag return null. The null dereference
 					// that follows is caught, and null is returned, as for any other failure.
-					string result = getScreenTag(explored[0].Replace('#'.ToString(), ""))._Name.Split('/').Last();
+					string result = getScreenTag(explored[0].Replace("#", ""))._Name.Split('/').Last();
 					if (explored.Length > 1)
 						for (int i = 1; i < explored.Length; i++)
 							result += "." + explored[i];
@@ -1263,7 +1263,6 @@ namespace ValroVo.CustomLogic
 			var val = new List<string>();
 			val.Add("*");
 			prop.Add("Name", val);
-			var filter = new List<string>();
 			// A Name filter of "*" lists every variable in the project.
 			var tags = PHIFunctionLibrary.Libs.SVTags.Filter("Tags", prop, false);
 			NetControl5.Items.Clear();
@@ -1516,8 +1515,7 @@ namespace ValroVo.CustomLogic
 			ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Alarms_-_.alm";
 			GetFileNames(sender);
 			var lgth = PHIFunctionLibrary.Libs.SVTags.DynamicLength("DIR_TEMP"); 
-			int i = 0;
-			for (i = 0; i < lgth; i++)
+			for (int i = 0; i < lgth; i++)
 			{
 				// Subscriptions are refreshed with index i so that they cover DIR_TEMP[i] before
 				// it is read. GetTagscaa24176_6756_49f6_a807_1ff61246a3e9 takes the same index.
