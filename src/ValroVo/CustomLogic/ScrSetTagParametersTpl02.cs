@@ -1941,8 +1941,7 @@ namespace ValroVo.CustomLogic
 			public void BTMin_MouseUp(ILogicalUnit sender)
 			{
 				var tagname = Tag.GetMember(".Name").Value + ".MinValue";
-				double val = Convert.ToDouble(TBMin.Text);
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, Convert.ToDouble(TBMin.Text));
 			}
 		#endregion
 
@@ -1969,8 +1968,7 @@ namespace ValroVo.CustomLogic
 			public void BTMax_MouseUp(ILogicalUnit sender)
 			{
 				var tagname = Tag.GetMember(".Name").Value + ".MaxValue";
-				double val = Convert.ToDouble(TBMax.Text);
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, Convert.ToDouble(TBMax.Text));
 			}
 		#endregion
 
@@ -2007,8 +2005,7 @@ namespace ValroVo.CustomLogic
 				}
 				else
 				{
-					double val = Convert.ToDouble(TBInicialVal.Text);
-					PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+					PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, Convert.ToDouble(TBInicialVal.Text));
 				}
 			}
 		#endregion
@@ -2036,8 +2033,7 @@ namespace ValroVo.CustomLogic
 			public void BTDesc_MouseUp(ILogicalUnit sender)
 			{
 				var tagname = Tag.GetMember(".Name").Value + ".Description";
-				string val = TbDesc.Text;
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, TbDesc.Text);
 			}
 		#endregion
 
@@ -2066,8 +2062,7 @@ namespace ValroVo.CustomLogic
 				var tagname = Tag.GetMember(".Name").Value + ".OpcAccess";
 				// Writes the combo index as the access value. With no item selected the index is
 				// -1 and that is what gets written.
-				int val = CmBOPC.SelectedIndex;
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, CmBOPC.SelectedIndex);
 			}
 		#endregion
 
@@ -2135,8 +2130,7 @@ namespace ValroVo.CustomLogic
 			public void BTEngUn_MouseUp(ILogicalUnit sender)
 			{
 				var tagname = Tag.GetMember(".Name").Value + ".EngUnits";
-				string val = TBEngUn.Text;
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, TBEngUn.Text);
 			}
 		#endregion
 
@@ -2204,8 +2198,7 @@ namespace ValroVo.CustomLogic
 			public void BTRetentive_MouseUp(ILogicalUnit sender)
 			{
 				var tagname = Tag.GetMember(".Name").Value + ".RetentiveValue";
-				bool rv = CBRetentive.IsChecked;
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, rv);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, CBRetentive.IsChecked);
 			}
 		#endregion
 
@@ -2233,8 +2226,7 @@ namespace ValroVo.CustomLogic
 			{
 				var tagname = Tag.GetMember(".Name").Value + ".Quality";
 				// Quality must be an integer. "192" works, but "192.0" throws FormatException.
-				int val = Convert.ToInt32(TBQual.Text);
-				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, val);
+				PHIFunctionLibrary.Libs.SVTags.ChangeTagProperty(tagname, Convert.ToInt32(TBQual.Text));
 			}
 		#endregion
 
