@@ -1102,9 +1102,9 @@ namespace ValroVo.CustomLogic
 			{
 				try
 				{
-					string[] explored = { screenTagExpr };
+					string[] segments = { screenTagExpr };
 					if (screenTagExpr.Contains('.'))
-						explored = screenTagExpr.Split('.');
+						segments = screenTagExpr.Split('.');
 
 					// Turns a screen-tag expression into a runtime call on the bound variable. "#"
 					// is removed from the first segment, the folder path is dropped from the
@@ -1112,10 +1112,10 @@ namespace ValroVo.CustomLogic
 					// "#Tag.MinValue" with Tag bound to "Plant/Area/T1" gives "T1.MinValue". An
 					// unknown first segment makes getScreenTag return null. The null dereference
 					// that follows is caught, and null is returned, as for any other failure.
-					string result = getScreenTag(explored[0].Replace("#", ""))._Name.Split('/').Last();
-					if (explored.Length > 1)
-						for (int i = 1; i < explored.Length; i++)
-							result += "." + explored[i];
+					string result = getScreenTag(segments[0].Replace("#", ""))._Name.Split('/').Last();
+					if (segments.Length > 1)
+						for (int i = 1; i < segments.Length; i++)
+							result += "." + segments[i];
 
 					return ScreenTagItem.NormalizeRuntimeCall(result);
 				}
@@ -1514,8 +1514,8 @@ namespace ValroVo.CustomLogic
 			// from the DIR_TEMP array.
 			ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Alarms_-_.alm";
 			GetFileNames(sender);
-			var lgth = PHIFunctionLibrary.Libs.SVTags.DynamicLength("DIR_TEMP"); 
-			for (int i = 0; i < lgth; i++)
+			var fileCount = PHIFunctionLibrary.Libs.SVTags.DynamicLength("DIR_TEMP"); 
+			for (int i = 0; i < fileCount; i++)
 			{
 				// Subscriptions are refreshed with index i so that they cover DIR_TEMP[i] before
 				// it is read. GetTagscaa24176_6756_49f6_a807_1ff61246a3e9 takes the same index.
@@ -1529,11 +1529,11 @@ namespace ValroVo.CustomLogic
 				// Only names containing ".alm" after the first character are listed, without the
 				// extension. For example, "Process.alm" shows as "Process". A name that starts
 				// with ".alm" or doesn't contain it is skipped.
-				var result = file.IndexOf(".alm");
-				PHIFunctionLibrary.Libs.SVApplications.Output("found: " + result.ToString());
-				if (result > 0)
+				var extensionIndex = file.IndexOf(".alm");
+				PHIFunctionLibrary.Libs.SVApplications.Output("found: " + extensionIndex.ToString());
+				if (extensionIndex > 0)
 				{ 
-					ComboBox4.InsertItem(file.Substring(0, result));    	
+					ComboBox4.InsertItem(file.Substring(0, extensionIndex));    	
 				}
 			}
 			// Selects the first file. With no history files the combo is empty when this index is
@@ -1635,7 +1635,7 @@ namespace ValroVo.CustomLogic
 				Group14.IsVisible = false;
 				// The short name from the list is kept for the history lookup below, which uses
 				// the short name just as Button13_MouseUp does.
-				var tg_nm = NetControl5.SelectedValue.ToString();
+				var shortName = NetControl5.SelectedValue.ToString();
 				if (SVTagsUF.IsNumeric(Tag.GetMember(".Name").Value))
 				{
 					TBMin.Text = Tag.GetMember(".MinValue").Value;
@@ -1854,7 +1854,7 @@ namespace ValroVo.CustomLogic
 					Group9.IsVisible = false;
 					Group10.IsVisible = false;
 				}
-				var alm_h_info = PHIFunctionLibrary.Libs.SVTags.GetAlarmHistoryInfo(tg_nm);
+				var alm_h_info = PHIFunctionLibrary.Libs.SVTags.GetAlarmHistoryInfo(shortName);
 				// A variable that isn't in any history file leaves the combo at its current
 				// selection.
 				if (alm_h_info.Count > 0)
@@ -1903,15 +1903,15 @@ namespace ValroVo.CustomLogic
 			/// </summary>
 			public void Func____bb8fae8b_82d1_4a1a_9118_57b8cac2c3ed(ILogicalUnit sender)
 			{
-				var tmp = NetControl5.SelectedValue.ToString();
+				var shortName = NetControl5.SelectedValue.ToString();
 
-				if (SVTagsUF.IsNumeric(tmp))
+				if (SVTagsUF.IsNumeric(shortName))
 				{
-					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrAlarmTpl01", tmp);
+					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrAlarmTpl01", shortName);
 				}
-				if (SVTagsUF.IsBoolean(tmp))
+				if (SVTagsUF.IsBoolean(shortName))
 				{
-					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrAlarmBoolTpl01", tmp);
+					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrAlarmBoolTpl01", shortName);
 				}
 			}
 		#endregion
@@ -1921,19 +1921,19 @@ namespace ValroVo.CustomLogic
 			/// </summary>
 			public void Func____3fd5bb19_2a4f_4ce8_a4a4_d3459b468c46(ILogicalUnit sender)
 			{
-				var tmp = NetControl5.SelectedValue.ToString();
+				var shortName = NetControl5.SelectedValue.ToString();
 
-				if (SVTagsUF.IsNumeric(tmp))
+				if (SVTagsUF.IsNumeric(shortName))
 				{
-					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrSetTagParameters", tmp);
+					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrSetTagParameters", shortName);
 				}
-				if (SVTagsUF.IsBoolean(tmp))
+				if (SVTagsUF.IsBoolean(shortName))
 				{
-					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrSetTagBoolParameters", tmp);
+					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrSetTagBoolParameters", shortName);
 				}
-				if (SVTagsUF.IsStringOrDateTime(tmp))
+				if (SVTagsUF.IsStringOrDateTime(shortName))
 				{
-					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrSetTagStringDTParameters", tmp);
+					PHIFunctionLibrary.Libs.SVGraphics.Open("ScrTemplates\\ScrSetTagStringDTParameters", shortName);
 				}
 			}
 		#endregion
@@ -2093,9 +2093,9 @@ namespace ValroVo.CustomLogic
 			/// </summary>
 			public void BTSimul_MouseUp(ILogicalUnit sender)
 			{
-				string tagname0 = Tag.GetMember(".Name").Value;
-				var index = tagname0.IndexOf("/");
-				var tagname = tagname0.Substring(index + 1);
+				string fullName = Tag.GetMember(".Name").Value;
+				var index = fullName.IndexOf("/");
+				var tagname = fullName.Substring(index + 1);
 				if (CBSimul.IsChecked)
 				{
 					PHIFunctionLibrary.Libs.SVTags.StartTagSimulation(tagname);
@@ -2458,20 +2458,20 @@ namespace ValroVo.CustomLogic
 				}
 				// History files are looked up by the short name, without the folder path, as in
 				// OnOpen's list.
-				var tmp = SVTagsUF.GetSingleName(Tag.GetMember(".Name").Value);
-				var fname = PHIFunctionLibrary.Libs.SVTags.GetAlarmHistoryInfo(tmp);
+				var shortName = SVTagsUF.GetSingleName(Tag.GetMember(".Name").Value);
+				var fname = PHIFunctionLibrary.Libs.SVTags.GetAlarmHistoryInfo(shortName);
 				// The variable is first removed from the file it is currently in, so that a change
 				// of file doesn't leave it listed in two files. When it isn't in any file yet, the
 				// removal is skipped.
 				if (fname.Count > 0)
 				{
-					PHIFunctionLibrary.Libs.SVAlarms.RemoveTags(fname[0], tmp);
+					PHIFunctionLibrary.Libs.SVAlarms.RemoveTags(fname[0], shortName);
 				}
 				// A fixed 100 ms pause sits between the removal and the update. Keep the removal
 				// before UpdateTags.
 				PHIFunctionLibrary.Libs.SVApplications.Sleep(100);
-				var ret = PHIFunctionLibrary.Libs.SVAlarms.UpdateTags(ComboBox4.SelectedText, tmp, conds, true, 0);
-				PHIFunctionLibrary.Libs.SVApplications.Output("Add Alarm Tag History: " + tmp + " ret: " + ret.ToString());
+				var ret = PHIFunctionLibrary.Libs.SVAlarms.UpdateTags(ComboBox4.SelectedText, shortName, conds, true, 0);
+				PHIFunctionLibrary.Libs.SVApplications.Output("Add Alarm Tag History: " + shortName + " ret: " + ret.ToString());
 				// The alarm engine is restarted so it picks up the changed conditions and file
 				// membership. This runs even when ret reports a failure.
 				PHIFunctionLibrary.Libs.SVApplications.RestartEngine("Alarms");
