@@ -2291,7 +2291,8 @@ namespace ValroVo.CustomLogic
 			{
 				PHIFunctionLibrary.Libs.SVApplications.Output("Starting Adding Alarm Tag History");
 				var tname = Tag.GetMember(".Name").Value;
-				if (SVTagsUF.IsNumeric(tname))
+				var numeric = SVTagsUF.IsNumeric(tname);
+				if (numeric)
 				{
 					// LoLo condition: TextBox2 holds the limit, TextBox1 the message text and
 					// TextBox3 the priority. This is the same mapping as alm_info[1], [2] and [3]
@@ -2418,7 +2419,6 @@ namespace ValroVo.CustomLogic
 				// variable they are 0 false and 1 true. Only the checkboxes of the variable's type
 				// count, as above. For example, a numeric variable with only Lo and Hi checked
 				// gives [1, 2].
-				var numeric = SVTagsUF.IsNumeric(tname);
 				List<int> conds = new List<int>();
 				if (numeric && CheckBox2.IsChecked)
 				{
